@@ -92,7 +92,7 @@ namespace AutoMate.Plugins.Msmq.UI.Controls
             return true;
         }
 
-        private void cmbQueuePath_DropDownOpened( object sender, RoutedEventArgs e )
+        private void cmbQueuePath_DropDownOpened( object sender, EventArgs e )
         {
             // The list is rebuilt each time the drop-down opens, so it follows the current machine
             // choice.

@@ -4,6 +4,7 @@ using AutoMate.Plugins.Msmq.Activities.Msmq;
 using AutoMate.Plugins.Msmq.Binders;
 using AutoMate.Plugins.UI;
 using AutoMate.Plugins.UI.WPF;
+using AutoMate.Resources.Plugins.Msmq;
 
 namespace AutoMate.Plugins.Msmq.UI.Activities.Msmq
 {
@@ -38,9 +39,9 @@ namespace AutoMate.Plugins.Msmq.UI.Activities.Msmq
             // The machine name is required only for a remote queue; a local queue ignores that
             // box.
             if (rdbRemoteMachine.IsChecked == true) {
-                if (!Validate(txtRemoteMachine, !string.IsNullOrEmpty(txtRemoteMachine.Text), Resources.Plugins.Msmq.R.ErrorMsmqMissingMachineName)) return;
+                if (!Validate(txtRemoteMachine, !string.IsNullOrEmpty(txtRemoteMachine.Text), R.ErrorMsmqMissingMachineName)) return;
             }
-            if (!Validate(txtQueueName, !string.IsNullOrEmpty(txtQueueName.Text), Resources.Plugins.Msmq.R.ErrorMsmqMissingQueueName)) return;
+            if (!Validate(txtQueueName, !string.IsNullOrEmpty(txtQueueName.Text), R.ErrorMsmqMissingQueueName)) return;
             #endregion
 
             args.IsValid = true;

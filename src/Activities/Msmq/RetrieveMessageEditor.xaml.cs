@@ -6,6 +6,7 @@ using AutoMate.Plugins.Msmq.Binders;
 using AutoMate.Plugins.Msmq.Client;
 using AutoMate.Plugins.UI;
 using AutoMate.Plugins.UI.WPF;
+using AutoMate.Resources.Plugins.Msmq;
 
 namespace AutoMate.Plugins.Msmq.UI.Activities.Msmq
 {
@@ -36,15 +37,15 @@ namespace AutoMate.Plugins.Msmq.UI.Activities.Msmq
             // SelectedIndex is cast to RetrieveBy, so combo item order must follow the enum order.
             RetrieveBy by = (RetrieveBy)cmbRetrieveBy.SelectedIndex;
             if (by != RetrieveBy.Next) {
-                if (!Validate(txtParam, !string.IsNullOrEmpty(txtParam.Text), Resources.Plugins.Msmq.R.ErrorMsmqMissingId)) return;
+                if (!Validate(txtParam, !string.IsNullOrEmpty(txtParam.Text), R.ErrorMsmqMissingId)) return;
             }
             MessageBodyType bodyType = (MessageBodyType)cmbBodyType.SelectedIndex;
             if (bodyType == MessageBodyType.Text) {
                 // A text body goes into a variable, so the variable name is required instead of a
                 // file.
-                if (!Validate(cmbResultVariable, !string.IsNullOrEmpty(cmbResultVariable.Text), Resources.Plugins.Msmq.R.ErrorMsmqMissingResultVariable)) return;
+                if (!Validate(cmbResultVariable, !string.IsNullOrEmpty(cmbResultVariable.Text), R.ErrorMsmqMissingResultVariable)) return;
             } else {
-                if (!Validate(txtFile, !string.IsNullOrEmpty(txtFile.Text), Resources.Plugins.Msmq.R.ErrorMsmqMissingFile)) return;
+                if (!Validate(txtFile, !string.IsNullOrEmpty(txtFile.Text), R.ErrorMsmqMissingFile)) return;
             }
             if (!queueControl.Validate()) return;
             #endregion

@@ -6,6 +6,7 @@ using AutoMate.Plugins.Msmq.Binders;
 using AutoMate.Plugins.Msmq.Client;
 using AutoMate.Plugins.UI;
 using AutoMate.Plugins.UI.WPF;
+using AutoMate.Resources.Plugins.Msmq;
 
 namespace AutoMate.Plugins.Msmq.UI.Activities.Msmq
 {
@@ -35,14 +36,14 @@ namespace AutoMate.Plugins.Msmq.UI.Activities.Msmq
         private void SendMessageEditor_ActivityValidating(object sender, ActivityValidateEventArgs args) {
             #region validate
             args.IsValid = false;
-            if (!Validate(txtLabel, !string.IsNullOrEmpty(txtLabel.Text), Resources.Plugins.Msmq.R.ErrorMsmqMissingLabel)) return;
+            if (!Validate(txtLabel, !string.IsNullOrEmpty(txtLabel.Text), R.ErrorMsmqMissingLabel)) return;
             // SelectedIndex is cast straight to MessageBodyType, so combo item order must match
             // the enum order.
             MessageBodyType bodyType = (MessageBodyType)cmbBodyType.SelectedIndex;
             if (bodyType == MessageBodyType.Text) {
-                if (!Validate(txtMessageText, !string.IsNullOrEmpty(txtMessageText.Text), Resources.Plugins.Msmq.R.ErrorMsmqMissingMessageText)) return;
+                if (!Validate(txtMessageText, !string.IsNullOrEmpty(txtMessageText.Text), R.ErrorMsmqMissingMessageText)) return;
             } else {
-                if (!Validate(txtFile, !string.IsNullOrEmpty(txtFile.Text), Resources.Plugins.Msmq.R.ErrorMsmqMissingFile)) return;
+                if (!Validate(txtFile, !string.IsNullOrEmpty(txtFile.Text), R.ErrorMsmqMissingFile)) return;
             }
             if (!queueControl.Validate()) return;
             #endregion

@@ -1,0 +1,7 @@
+namespace AutoMate.Plugins.Msmq.Binders
+{
+    public class ListMessagesBinder : QueueControlBinder
+    {
+        public string Dataset { get; set; }
+    }
+}

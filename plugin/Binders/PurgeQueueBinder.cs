@@ -1,0 +1,6 @@
+namespace AutoMate.Plugins.Msmq.Binders
+{
+    public class PurgeQueueBinder : SelectQueueControlBinder
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace AutoMate.Plugins.Msmq.Binders
+{
+    public class QueueExistsBinder : SelectQueueControlBinder
+    {
+        public string ResultVariable { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace AutoMate.Plugins.Msmq.Binders
+{
+    /// <summary>
+    /// Base of the binders whose editors hold a SelectQueueControl; the control binds RemoteMachine.
+    /// </summary>
+    public class SelectQueueControlBinder : ActivityBinder
+    {
+        public string RemoteMachine { get; set; }
+    }
+}

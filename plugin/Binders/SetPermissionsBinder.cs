@@ -1,0 +1,9 @@
+namespace AutoMate.Plugins.Msmq.Binders
+{
+    public class SetPermissionsBinder : QueueControlBinder
+    {
+        public string User { get; set; }
+        public string AccessRights { get; set; }
+        public string AccessControlType { get; set; }
+    }
+}
