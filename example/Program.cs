@@ -41,7 +41,7 @@ namespace AutoMate.Plugins.Msmq.Example
             ActivityPropertyPane pane = (ActivityPropertyPane)Activator.CreateInstance(editorType);
             pane.RaiseActivityChanged(binder, step);
 
-            Button ok = new Button { Content = "OK", IsDefault = true, Margin = new Thickness(4), MinWidth = 80, HorizontalAlignment = HorizontalAlignment.Right };
+            Button ok = new Button { Content = "OK", Margin = new Thickness(4), MinWidth = 80, HorizontalAlignment = HorizontalAlignment.Right };
             DockPanel panel = new DockPanel();
             DockPanel.SetDock(ok, Dock.Bottom);
             panel.Children.Add(ok);
