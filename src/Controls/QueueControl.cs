@@ -67,15 +67,25 @@ namespace AutoMate.Plugins.Msmq.UI.Controls
             {
                 rdbLocalMachine.IsChecked = true;
             }
+
+            cmbQueuePath.Text = p.Get("QUEUE");
+            chbEnableCache.IsChecked = p.Get("ENABLECACHE") == "yes";
+            chbSharedModeDenyReceive.IsChecked = p.Get("DENYSHAREDMODERECEIVE") == "yes";
+            // With no ACCESSMODE entry the default, SendAndReceive, is selected.
+            cmbAccessMode.SelectedItem = p.Get("ACCESSMODE") ?? MessageQueueAccessMode.SendAndReceive.ToString();
         }
 
         public void Save(AmlParam p)
         {
             // The remote machine is written only when that option is chosen; the local machine is
-            // stored as no REMOTEMACHINE entry.
+            // stored as no REMOTEMACHINE entry, so the bound name is cleared for the binder too.
             if (rdbRemoteMachine.IsChecked == true)
             {
                 p.Set("REMOTEMACHINE", txtRemoteMachine.Text);
+            }
+            else
+            {
+                Binder.RemoteMachine = string.Empty;
             }
 
             p.Set("QUEUE", cmbQueuePath.Text);

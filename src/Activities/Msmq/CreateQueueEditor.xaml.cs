@@ -47,7 +47,12 @@ namespace AutoMate.Plugins.Msmq.UI.Activities.Msmq
             args.IsValid = true;
         }
 
-        private void CreateQueueEditor_ActivityChanging(object sender, ActivityChangingEventArgs args) { Binder.Save(args.Parameters, this); }
+        private void CreateQueueEditor_ActivityChanging(object sender, ActivityChangingEventArgs args) {
+            // With the local machine chosen, the bound name is cleared so that no REMOTEMACHINE is
+            // saved.
+            if (rdbRemoteMachine.IsChecked != true) { Binder.RemoteMachine = string.Empty; }
+            Binder.Save(args.Parameters, this);
+        }
 
         private void CreateQueueEditor_ActivityChanged(object sender, ActivityChangedEventArgs args) { Binder = args.Binder as CreateQueueBinder;
             // A blank or whitespace-only RemoteMachine means the local machine, which selects the
