@@ -70,16 +70,15 @@ namespace AutoMate.Plugins.Msmq.UI.Activities.Msmq
         {
             AmlParam parameters = args.Parameters;
             queueControl.Save(parameters);
-            // File and result variable are exclusive; when a file is set the variable is cleared
-            // and encoding falls back to the first item.
-            if (!string.IsNullOrWhiteSpace(Binder.File))
+            // File and result variable are exclusive and the body type picks one; for a file the
+            // variable is cleared and encoding falls back to the first item.
+            if ((MessageBodyType)cmbBodyType.SelectedIndex == MessageBodyType.ToFile)
             {
                 Binder.ResultVariable = string.Empty;
                 cmbEncoding.SelectedIndex = 0;
             }
-            // Checked after the file branch, so when both were set the file wins and this branch
-            // sees an empty variable.
-            if (!string.IsNullOrWhiteSpace(Binder.ResultVariable))
+            // For a variable the file is cleared, so only the chosen target is saved.
+            if ((MessageBodyType)cmbBodyType.SelectedIndex == MessageBodyType.ToResultVariable)
             {
                 Binder.File = string.Empty;
             }
