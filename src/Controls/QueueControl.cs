@@ -72,7 +72,7 @@ namespace AutoMate.Plugins.Msmq.UI.Controls
             chbEnableCache.IsChecked = p.Get("ENABLECACHE") == "yes";
             chbSharedModeDenyReceive.IsChecked = p.Get("DENYSHAREDMODERECEIVE") == "yes";
             // With no ACCESSMODE entry the default, SendAndReceive, is selected.
-            cmbAccessMode.SelectedItem = p.Get("ACCESSMODE") ?? MessageQueueAccessMode.SendAndReceive.ToString();
+            cmbAccessMode.SelectedItem = p.Get("ACCESSMODE") ?? QueueAccessMode.SendAndReceive.ToString();
         }
 
         public void Save(AmlParam p)
@@ -96,7 +96,7 @@ namespace AutoMate.Plugins.Msmq.UI.Controls
             if (chbSharedModeDenyReceive.IsChecked == true) p.Set("DENYSHAREDMODERECEIVE", "yes");
             // SendAndReceive, matched without case, is treated as the default and not stored; any
             // other access mode is stored by its text.
-            if (!cmbAccessMode.Text.Equals(MessageQueueAccessMode.SendAndReceive.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            if (!cmbAccessMode.Text.Equals(QueueAccessMode.SendAndReceive.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 p.Set("ACCESSMODE", cmbAccessMode.Text);
             }
