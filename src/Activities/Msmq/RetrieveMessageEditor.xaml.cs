@@ -59,7 +59,7 @@ namespace AutoMate.Plugins.Msmq.UI.Activities.Msmq
         /// </summary>
         private void RetrieveMessageEditor_ActivityChanging(object sender, ActivityChangingEventArgs args) {
             Plugins.AmlParam parameters = args.Parameters;
-            if (cmbBodyType.SelectedIndex == 0) { Binder.File = string.Empty; }
+            if ((MessageBodyType)cmbBodyType.SelectedIndex == MessageBodyType.Text) { Binder.File = string.Empty; }
             else { Binder.ResultVariable = string.Empty; }
             queueControl.Save(parameters);
             Binder.Save(parameters, this);
@@ -68,8 +68,8 @@ namespace AutoMate.Plugins.Msmq.UI.Activities.Msmq
         private void RetrieveMessageEditor_ActivityChanged(object sender, ActivityChangedEventArgs args) { Binder = args.Binder as RetrieveMessageBinder;
             // An empty File means the message was going to a variable, so the text body (index 0)
             // is selected.
-            if (string.IsNullOrWhiteSpace(Binder.File)) { cmbBodyType.SelectedIndex = 0; }
-            else { cmbBodyType.SelectedIndex = 1; }
+            if (string.IsNullOrWhiteSpace(Binder.File)) { cmbBodyType.SelectedIndex = (int)MessageBodyType.Text; }
+            else { cmbBodyType.SelectedIndex = (int)MessageBodyType.ToFile; }
             // Queue fields come from the step parameters after the binder is in place.
             queueControl.Load(args.Parameters);
         }

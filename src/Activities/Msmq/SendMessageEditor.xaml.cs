@@ -66,8 +66,8 @@ namespace AutoMate.Plugins.Msmq.UI.Activities.Msmq
 
         private void SendMessageEditor_ActivityChanged(object sender, ActivityChangedEventArgs args) { Binder = args.Binder as SendMessageBinder;
             // A non-blank File picks the file body (index 1); otherwise it is text (index 0).
-            if (!string.IsNullOrWhiteSpace(Binder.File)) { cmbBodyType.SelectedIndex = 1; }
-            else { cmbBodyType.SelectedIndex = 0; }
+            if (!string.IsNullOrWhiteSpace(Binder.File)) { cmbBodyType.SelectedIndex = (int)MessageBodyType.ToFile; }
+            else { cmbBodyType.SelectedIndex = (int)MessageBodyType.Text; }
             // The queue control loads its own fields from the raw parameters, not from the binder.
             queueControl.Load(args.Parameters);
         }
